@@ -1,0 +1,27 @@
+using UnityEngine;
+
+public class levl1Handler : MonoBehaviour {
+	int enemiesKilled = 0;
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+	public void updateEnemies(string name)
+	{
+	enemiesKilled ++;
+	// Only the sixth kill starts the truck; later kills do not trigger it again.
+	if(enemiesKilled == 6)
+		{
+		GameObject.Find("truckParent").GetComponent<truckReaching>().enabled =true;
+		}
+	else if(name == "terroristBoss")
+	{
+	}
+	}
+}
