@@ -13,10 +13,20 @@ public abstract class SceneTest
 		Gun.isFire = false;
 	}
 
+
 	protected static GameObject Make(string name, GameObject parent = null)
 	{
-		GameObject g = new GameObject(name);
-		if (parent != null) g.transform.parent = parent.transform;
-		return g;
+		return Scenes.Make(name, parent);
+	}
+
+	// Runs the example's commands, as typed into it.
+	protected static void Run(params string[] commands)
+	{
+		foreach (string command in commands) Program.Execute(command);
+	}
+
+	protected static bool Shown(string name)
+	{
+		return Host.FindAny(name).activeInHierarchy;
 	}
 }
