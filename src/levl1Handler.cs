@@ -22,6 +22,11 @@ public class levl1Handler : MonoBehaviour {
 		}
 	else if(name == "terroristBoss")
 	{
+	// The boss's death clears mission 1 and opens mission 2.
+	GameObject levelHandlerObj = GameObject.Find("LevelHandler");
+	levelHandlerObj.GetComponent<SoundPlayer>().PlayBossDeathSound();
+	levelHandlerObj.GetComponent<LevelHandlerScript>().missionClearPanel.SetActive(true);
+	PlayerPrefs.SetString("Level2Lock","False");
 	}
 	}
 }
