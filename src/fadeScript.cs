@@ -15,8 +15,9 @@ public class fadeScript : MonoBehaviour {
 	IEnumerator Fade()
 	{
 		float value = 1;
-		// Alpha drops by 0.1 every 0.1 seconds, so the fade lasts about one second.
-		while(value >= 0)
+		// Alpha drops by 0.1 every 0.1 seconds, so the fade lasts about one second. Ten float steps of 0.1 end
+		// just below 0, so the bound leaves room for the last step, which sets alpha to about 0.
+		while(value > -0.05f)
 		{
 			Color sample  = GetComponent<UISprite>().color;
 			sample.a = value;

@@ -19,6 +19,15 @@ public abstract class SceneTest
 		return Scenes.Make(name, parent);
 	}
 
+	protected static GameObject MainCamera()
+	{
+		GameObject camera = Make("Main Camera");
+		camera.tag = "MainCamera";
+		camera.AddComponent<Camera>();
+		camera.AddComponent<AudioSource>();
+		return camera;
+	}
+
 	// Runs the example's commands, as typed into it.
 	protected static void Run(params string[] commands)
 	{

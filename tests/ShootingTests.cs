@@ -7,10 +7,7 @@ public class ShootingTests : SceneTest
 
 	public ShootingTests()
 	{
-		camera = Make("Main Camera");
-		camera.tag = "MainCamera";
-		camera.AddComponent<Camera>();
-		camera.AddComponent<AudioSource>();
+		camera = MainCamera();
 		player = Make("Player");
 		player.AddComponent<GunHanddle>();
 		Make("gamePlayHandlers").AddComponent<levl1Handler>();
