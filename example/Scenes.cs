@@ -73,7 +73,7 @@ public static class Scenes
 		Make("soundSource").AddComponent<AudioSource>();
 	}
 
-	static GameObject Place(GameObject g, float x, float y, float z)
+	public static GameObject Place(GameObject g, float x, float y, float z)
 	{
 		g.transform.position = new Vector3(x, y, z);
 		return g;
@@ -146,9 +146,9 @@ public static class Scenes
 			walk.muzzle = terrorist.GetComponent<enemyDeath>().muzzle;
 			walk.fireOnAlert = i % 2 == 1;
 			walk.sittingColliderPos = new Vector3(0, 0.3f, 0);
+			terrorist.GetComponent<enemyDeath>().bulletCam = i == 1;
+			terrorist.GetComponent<enemyDeath>().bulletCamObj = bulletCamera;
 		}
-		GameObject.Find("terrorist1").GetComponent<enemyDeath>().bulletCam = true;
-		GameObject.Find("terrorist1").GetComponent<enemyDeath>().bulletCamObj = bulletCamera;
 		walkingOnRoof roof = Terrorist("terrorist6", 10, 5, 40, bullet, false).AddComponent<walkingOnRoof>();
 		roof.pointsOnRoof = new[] { Place(Make("roofPoint"), 8, 5, 40), Place(Make("roofPoint"), 12, 5, 40) };
 		roof.sittingColliderPos = new Vector3(0, 0.3f, 0);
@@ -179,7 +179,7 @@ public static class Scenes
 
 	// A terrorist with a health bar and a muzzle whose lineHandler fires the bullet prefab. A reinforcement's
 	// muzzle is the FirePoint that RunAndStopLevel1 shows; the others' is enabled by walkingTerrorish on alert.
-	static GameObject Terrorist(string name, float x, float y, float z, GameObject bullet, bool reinforcement)
+	public static GameObject Terrorist(string name, float x, float y, float z, GameObject bullet, bool reinforcement)
 	{
 		GameObject terrorist = Place(Make(name), x, y, z);
 		terrorist.tag = "terrorist";

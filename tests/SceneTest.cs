@@ -1,4 +1,5 @@
 using UnityEngine;
+using static Scenes;
 using Xunit;
 
 // The engine stand-in's state is global (scene, time, prefs), so tests run one at a time.
@@ -13,11 +14,6 @@ public abstract class SceneTest
 		Gun.isFire = false;
 	}
 
-
-	protected static GameObject Make(string name, GameObject parent = null)
-	{
-		return Scenes.Make(name, parent);
-	}
 
 	protected static GameObject MainCamera()
 	{

@@ -1,17 +1,11 @@
 using System.Linq;
 using UnityEngine;
 using Xunit;
+using static Scenes;
 
 // The scripts that no scene of this project holds, each attached in a small scene as a Unity user would.
 public class ScriptTests : SceneTest
 {
-	static GameObject Point(string name, float x, float z)
-	{
-		GameObject point = Make(name);
-		point.transform.position = new Vector3(x, 0, z);
-		return point;
-	}
-
 	static GameObject Enemy(string name, string tag)
 	{
 		GameObject enemy = Make(name);
@@ -20,7 +14,7 @@ public class ScriptTests : SceneTest
 		enemy.AddComponent<Animator>();
 		enemy.AddComponent<CapsuleCollider>();
 		EnemyFireOnPlayer fire = enemy.AddComponent<EnemyFireOnPlayer>();
-		fire.FirePoint = Scenes.Make("FirePoint", enemy, false);
+		fire.FirePoint = Make("FirePoint", enemy, false);
 		fire.enabled = false;
 		return enemy;
 	}
@@ -29,10 +23,10 @@ public class ScriptTests : SceneTest
 	public void GroundPatrolsWalkUntilTheGunFiresThenTerroristsRunToTheirPostAndOpenFire()
 	{
 		MainCamera();
-		GameObject[] points = { Point("a", -20, 0), Point("b", 20, 0), Point("c", 0, 20) };
-		Point("Cube2", 0, 30);
-		Point("random_wallPlayer", 0, 40);
-		Point("groundPos2", 30, 30);
+		GameObject[] points = { Place(Make("a"), -20, 0, 0), Place(Make("b"), 20, 0, 0), Place(Make("c"), 0, 0, 20) };
+		Place(Make("Cube2"), 0, 0, 30);
+		Place(Make("random_wallPlayer"), 0, 0, 40);
+		Place(Make("groundPos2"), 30, 0, 30);
 		GameObject walker = Enemy("walker", "terrorist"), sixth = Enemy("terrorist6", "terrorist");
 		GameObject bystander = Enemy("bystander", "Untagged"), ground = Enemy("ground", "terrorist");
 		foreach (GameObject enemy in new[] { walker, sixth, bystander }) enemy.AddComponent<EnemyWalkScript>().allPos = points;
@@ -64,11 +58,11 @@ public class ScriptTests : SceneTest
 	[Fact]
 	public void NewWalkingKeepsPickingPointsAndOurSoliderReachesThePlayer()
 	{
-		GameObject walker = Point("walker", 1, 0);
+		GameObject walker = Place(Make("walker"), 1, 0, 0);
 		walker.AddComponent<NavMeshAgent>();
 		walker.AddComponent<newWalking>();
-		GameObject player = Point("Player", 10, 0);
-		GameObject soldier = Point("soldier", 0, 0);
+		GameObject player = Place(Make("Player"), 10, 0, 0);
+		GameObject soldier = Place(Make("soldier"), 0, 0, 0);
 		soldier.AddComponent<NavMeshAgent>();
 		soldier.AddComponent<Animator>();
 		soldier.AddComponent<ourSolider>().player = player;
@@ -83,8 +77,8 @@ public class ScriptTests : SceneTest
 	public void BulletsCloseOnTheirTargetsAndDisappearAfterTwoSeconds()
 	{
 		MainCamera().transform.position = new Vector3(0, 0, 100);
-		Point("random_wallPlayer33", 10, 0);
-		Point("random_wallPlayer44", -10, 0);
+		Place(Make("random_wallPlayer33"), 10, 0, 0);
+		Place(Make("random_wallPlayer44"), -10, 0, 0);
 		GameObject bullet33 = Make("bullet33"), bullet44 = Make("bullet44"), muzzleBullet = Make("muzzleBullet");
 		bullet33.AddComponent<BulletScript33>();
 		bullet44.AddComponent<BulletScript44>();
@@ -103,7 +97,7 @@ public class ScriptTests : SceneTest
 	public void KeyMSendsAWeaverFromTheCameraToWhatItAimsAt()
 	{
 		GameObject camera = MainCamera();
-		GameObject target = Point("target", 0, 20);
+		GameObject target = Place(Make("target"), 0, 0, 20);
 		target.AddComponent<CapsuleCollider>();
 		GameObject weaver = Host.Prefab("weaver");
 		weaver.AddComponent<weaverMovement>();
@@ -142,7 +136,7 @@ public class ScriptTests : SceneTest
 		line.AddComponent<LineRenderer>();
 		line.AddComponent<sampleLine>();
 		line.transform.position = new Vector3(1, 2, 3);
-		Point("Player", 5, 5);
+		Place(Make("Player"), 5, 0, 5);
 		image.AddComponent<ImagesHandler>();
 		Host.Frame();
 		Assert.Equal(1, boss.GetComponent<UISprite>().fillAmount);

@@ -1,5 +1,6 @@
 using UnityEngine;
 using Xunit;
+using static Scenes;
 
 public class ShootingTests : SceneTest
 {
@@ -15,19 +16,10 @@ public class ShootingTests : SceneTest
 		truck.AddComponent<truckReaching>().enabled = false;
 	}
 
-	GameObject Enemy(string name, float x, int health)
+	static GameObject Enemy(string name, float x, int health)
 	{
-		GameObject enemy = Make(name);
-		enemy.tag = "terrorist";
-		enemy.transform.position = new Vector3(x, 2, 20);
-		enemy.AddComponent<NavMeshAgent>();
-		enemy.AddComponent<Animator>();
-		enemy.AddComponent<CapsuleCollider>();
-		enemyDeath death = enemy.AddComponent<enemyDeath>();
-		death.health = health;
-		death.deaths = new[] { "death1", "death2" };
-		death.muzzle = Make("muzzle", enemy);
-		Make("healthBar", enemy).transform.localScale = new Vector3(1, 0.05f, 1);
+		GameObject enemy = Terrorist(name, x, 2, 20, null, false);
+		enemy.GetComponent<enemyDeath>().health = health;
 		return enemy;
 	}
 
@@ -50,7 +42,7 @@ public class ShootingTests : SceneTest
 		Assert.Equal("Untagged", enemy.tag);
 		Assert.False(enemy.GetComponent<CapsuleCollider>().enabled);
 		Assert.False(enemy.GetComponent<NavMeshAgent>().enabled);
-		Assert.Contains("PlayOneShot (no clip)", Host.log);
+		Assert.Contains("PlayOneShot enemyDeath", Host.log);
 		Host.Run(3.1f);
 		Assert.Null(GameObject.Find("terrorist1"));
 		// levl1Handler counts the kills: the sixth starts the truck.
