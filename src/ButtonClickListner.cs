@@ -101,6 +101,7 @@ public class ButtonClickListner : MonoBehaviour {
             gunVieww.SetActive(true);
             pausePanel.SetActive(false);
             hudPanel.SetActive(true);
+            GameObject.Find("btnPause").GetComponent<ButtonClickListner>().CancelInvoke("PauseTime");
             m24_gun.SetActive(true);
             print("rr");
         }

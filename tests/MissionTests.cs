@@ -136,6 +136,8 @@ public class MissionTests : SceneTest
 		Assert.True(Shown("HudPanel") && Shown("M24_Gun") && Shown("gunView"));
 		Assert.False(Shown("PauseGamePanel"));
 		Assert.True(Find("Player").GetComponent<FPSInputController>().enabled);
+		Run("click btnPause", "wait 0.5", "click btnResume", "wait 1");
+		Assert.Equal(1, Time.timeScale);
 		Run("click btnPause", "wait 1.1", "click btnReplayPause");
 		Assert.Equal(1, Time.timeScale);
 		Assert.Equal(2, Host.log.Count(l => l == "Loaded level 2 (mission1)"));
