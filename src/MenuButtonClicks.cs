@@ -132,6 +132,7 @@ public class MenuButtonClicks : MonoBehaviour {
 		}
 		else if(this.name == "btnMission4"){
 			if(!lockLevel4.activeInHierarchy){
+				selectedLevelNum = 5;
 				missionSelectionStartPanel.SetActive(true);
 				bgPanel.SetActive(true);
 				buttonPanel.SetActive(false);

@@ -70,6 +70,9 @@ public class MenuTests : SceneTest
 		Assert.True(Shown("missionSelectionButtonPanel") && Shown("labelMission2"));
 		Run("click btnStartMission");
 		Assert.Contains("Level '3' couldn't be loaded because it has not been added to the build settings.", Host.log);
+		PlayerPrefs.SetString("Level4Lock", "False");
+		Run("click btnBack", "click btnPlay", "click btnMission4", "click btnStartMission");
+		Assert.Contains("Level '5' couldn't be loaded because it has not been added to the build settings.", Host.log);
 	}
 
 	[Fact]
