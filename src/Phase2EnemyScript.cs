@@ -22,7 +22,7 @@ public class Phase2EnemyScript : MonoBehaviour
 	void Update () {
 	
 		// Within 1 unit of pos it stops, faces random_wall and hands control to RunAndStopLevel1.
-		if(agent.remainingDistance <= 1)
+		if(!agent.pathPending && agent.remainingDistance <= 1)
 			{
 			anim.SetBool("isReached",true);
 			transform.LookAt(GameObject.Find("random_wall").transform.position);

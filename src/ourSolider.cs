@@ -10,7 +10,7 @@ public GameObject player;
 	// Update is called once per frame
 	void Update () {
 		// Sets reached once within one unit of where the player stood at Start.
-		if(GetComponent<NavMeshAgent>().remainingDistance < 1)
+		if(!GetComponent<NavMeshAgent>().pathPending && GetComponent<NavMeshAgent>().remainingDistance < 1)
 			{
 			GetComponent<Animator>().SetBool("reached" , true);
 		}

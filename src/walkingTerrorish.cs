@@ -49,7 +49,7 @@ public class walkingTerrorish : MonoBehaviour
 		}
 		if (!alert)
 		{
-			if (agent.remainingDistance < 1f)
+			if (!agent.pathPending && agent.remainingDistance < 1f)
 			{
 				// The agent stands idle for three seconds, then toggleState resumes it at the
 				// saved speed.

@@ -91,6 +91,7 @@ public class MissionTests : SceneTest
 		Vector3[] hide = GameObject.FindGameObjectsWithTag("enemyHidePos").Select(p => p.transform.position).ToArray();
 		Run("send objectivePanel startGame", "wait 1");
 		Assert.Contains(Find("terrorist2").GetComponent<NavMeshAgent>().destination, patrol);
+		Assert.False(Find("terrorist2").GetComponent<Animator>().GetBool("idle"));
 		Run("wait 5.5");
 		Assert.True(Find("terrorist2").GetComponent<Animator>().GetBool("alert"));
 		Assert.Contains(Find("terrorist2").GetComponent<NavMeshAgent>().destination, hide);

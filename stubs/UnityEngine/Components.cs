@@ -26,20 +26,30 @@ namespace UnityEngine
 		public void SetTrigger(string name) { values[name] = true; }
 	}
 
-	// The whole ground is walkable: an agent goes in a straight line to its destination.
+	// The whole ground is walkable: an agent goes in a straight line to its destination. As in Unity, the path to a
+	// new destination is found after the scripts' Update; until then it is pending, and remainingDistance reads
+	// along the last path found, or 0 before the first.
 	public class NavMeshAgent : Behaviour
 	{
 		public float speed = 3.5f;
-		Vector3? target;
+		Vector3? target, path;
 		bool stopped;
 
 		public Vector3 destination
 		{
 			get { return target ?? transform.position; }
-			set { target = value; }
+			set { target = value; pathPending = true; }
 		}
 
-		public float remainingDistance { get { return Vector3.Distance(transform.position, destination); } }
+		public bool pathPending { get; private set; }
+
+		public float remainingDistance { get { return path == null ? 0 : Vector3.Distance(transform.position, path.Value); } }
+
+		void LateUpdate()
+		{
+			path = target;
+			pathPending = false;
+		}
 
 		public void Stop() { stopped = true; }
 

@@ -98,6 +98,8 @@ namespace UnityEngine
 					Call(t.owner, t.method);
 				}
 			}
+			foreach (Behaviour b in Behaviours())
+				if (b.live && b.started) Call(b, "LateUpdate");
 			keys.Clear();
 		}
 
