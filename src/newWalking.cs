@@ -4,8 +4,8 @@ public class newWalking : MonoBehaviour {
 	Vector3 randomDirection;
 	// Use this for initialization
 	void Start () {
-		// Positions keep adding into randomDirection, so each target is offset from the sum of
-		// earlier ones.
+		// A random point within 10 units of where the agent stands.
+		randomDirection = Random.insideUnitSphere * 10;
 		randomDirection+= transform.position;
 		NavMeshHit hit;
 		// Snaps the point to navmesh within 10 units, searching only area bit 0.
@@ -19,6 +19,7 @@ public class newWalking : MonoBehaviour {
 		// Check if we've reached the destination
 		if (GetComponent<NavMeshAgent>().remainingDistance < 2)
 		{
+			randomDirection = Random.insideUnitSphere * 10;
 			randomDirection+= transform.position;
 			NavMeshHit hit;
 			NavMesh.SamplePosition(randomDirection, out hit, 10, 1 << 0);

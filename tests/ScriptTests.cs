@@ -67,10 +67,11 @@ public class ScriptTests : SceneTest
 		soldier.AddComponent<Animator>();
 		soldier.AddComponent<ourSolider>().player = player;
 		Host.Run(1);
-		Assert.True(walker.GetComponent<NavMeshAgent>().destination.x > 2 && walker.transform.position.x > 1);
 		Assert.False(soldier.GetComponent<Animator>().GetBool("reached"));
 		Host.Run(2.5f);
 		Assert.True(soldier.GetComponent<Animator>().GetBool("reached"));
+		Vector3 target = walker.GetComponent<NavMeshAgent>().destination;
+		Assert.True(target.z != 0 && Vector3.Distance(target, walker.transform.position) <= 10);
 	}
 
 	[Fact]

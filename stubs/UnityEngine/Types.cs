@@ -64,6 +64,17 @@ namespace UnityEngine
 
 		// max is excluded.
 		public static int Range(int min, int max) { return min < max ? generator.Next(min, max) : min; }
+
+		public static Vector3 insideUnitSphere
+		{
+			get
+			{
+				Vector3 point;
+				do point = new Vector3((float)generator.NextDouble() * 2 - 1, (float)generator.NextDouble() * 2 - 1, (float)generator.NextDouble() * 2 - 1);
+				while (point.magnitude > 1);
+				return point;
+			}
+		}
 	}
 
 	public static class Application
