@@ -20,6 +20,7 @@ public class timeHandler : MonoBehaviour {
 	{
 	if(time <1)
 		CancelInvoke("TimeCounter");
+	else
 		time --;
 	timeLabel.GetComponent<UILabel>().text = "Time : "+ time;
 	}
