@@ -17,12 +17,12 @@ public class lineHandler : MonoBehaviour {
 	void Update () {
 		// Stops shooting once the root loses the terrorist tag, which happens on death.
 		if(transform.root.tag != "terrorist")
-		CancelInvoke("KKK");
+		CancelInvoke("FireAtPlayer");
 	}
-	public void KKK()
+	public void FireAtPlayer()
 	{
 		
-			GameObject bulletObj = Instantiate(bullet,transform.position,transform.rotation) as GameObject;
+			Instantiate(bullet,transform.position,transform.rotation);
 		GameObject[] terr = GameObject.FindGameObjectsWithTag("terrorist");
 		
 		int terrCount = terr.Length + 6;
@@ -41,11 +41,11 @@ public class lineHandler : MonoBehaviour {
 	void OnEnable()
 		     {
 		         // Fires once a second, starting one second after enabling.
-		         InvokeRepeating("KKK", 1, 1);
+		         InvokeRepeating("FireAtPlayer", 1, 1);
 		     }
 		 
 		 void OnDisable()
 		     {
-		         CancelInvoke("KKK");
+		         CancelInvoke("FireAtPlayer");
 		     }
 }
