@@ -39,7 +39,7 @@ public class walkingOnRoof : MonoBehaviour
 				// camera.
 				agent.Stop();
 				animator.SetBool("crouchFire", true);
-				base.transform.LookAt(Camera.main.transform.position);
+				transform.LookAt(Camera.main.transform.position);
 			}
 		}
 	}

@@ -65,7 +65,7 @@ public class walkingTerrorish : MonoBehaviour
 			{
 				agent.Stop();
 				animator.SetBool("crouchFire", true);
-				base.transform.LookAt(Camera.main.transform.position);
+				transform.LookAt(Camera.main.transform.position);
 				muzzle.GetComponent<lineHandler>().enabled = true;
 			}
 			else
@@ -88,9 +88,9 @@ public class walkingTerrorish : MonoBehaviour
 		enemyHidePositions = GameObject.FindGameObjectsWithTag("enemyHidePos");
 		print("Alert called");
 		alert = true;
-		int num = Random.Range(0, enemyHidePositions.Length);
-		print(num + "," + enemyHidePositions.Length);
-		agent.destination = enemyHidePositions[num].transform.position;
+		int hidePositionIndex = Random.Range(0, enemyHidePositions.Length);
+		print(hidePositionIndex + "," + enemyHidePositions.Length);
+		agent.destination = enemyHidePositions[hidePositionIndex].transform.position;
 		agent.speed = 2f;
 		animator.SetBool("alert", true);
 	}

@@ -17,7 +17,7 @@ public class weaverHandler : MonoBehaviour
 			{
 				// dest is static, so every weaver heads to the most recently aimed point.
 				weaverMovement.dest = hitInfo.point;
-				GameObject instance = (GameObject)Object.Instantiate(weaver, Camera.main.transform.position, Quaternion.identity);
+				Instantiate(weaver, Camera.main.transform.position, Quaternion.identity);
 			}
 		}
 	}

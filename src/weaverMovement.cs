@@ -12,6 +12,6 @@ public class weaverMovement : MonoBehaviour
 	{
 		// Each frame it covers 0.5% of the remaining gap, e.g. 0.5 of 100 units. It slows near
 		// dest and never exactly arrives.
-		base.transform.position = Vector3.Lerp(base.transform.position, dest, 0.005f);
+		transform.position = Vector3.Lerp(transform.position, dest, 0.005f);
 	}
 }
